@@ -1,0 +1,7 @@
+namespace Misadex.IntegrationHub.Models;
+
+public enum ActivitySeverity
+{
+    Information,
+    Error
+}

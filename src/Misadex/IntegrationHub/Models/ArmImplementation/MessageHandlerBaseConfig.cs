@@ -1,0 +1,3 @@
+namespace Misadex.IntegrationHub.Models.ArmImplementation;
+
+public abstract class MessageHandlerBaseConfig;

@@ -1,0 +1,7 @@
+namespace Misadex.IntegrationHub.Models.ArmImplementation;
+
+public enum RecipientArmStatus
+{
+    Delivered,
+    Failed
+}
