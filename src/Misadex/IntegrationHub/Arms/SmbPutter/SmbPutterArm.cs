@@ -10,7 +10,7 @@ public class SmbPutterArm : MessageHandlerArmBase<SmbPutterArmConfig, PayloadFil
     {
         await using var file = await ApiClient.DownloadFile(payload.BucketName, payload.FileName, includeCustomerId: true);
 
-        string destinationFullPath = Path.Combine(Config.DestinationPath, payload.FileName);
+        string destinationFullPath = Path.Combine(Config.DestinationPath, Path.GetFileName(payload.FileName));
 
         try
         {
